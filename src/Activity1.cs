@@ -17,7 +17,7 @@ namespace Infinite.Extensions
             , AlwaysRetainTaskState = true
             , LaunchMode = LaunchMode.SingleInstance
             , ScreenOrientation = ScreenOrientation.SensorLandscape
-            , ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.Keyboard | ConfigChanges.KeyboardHidden)]
+            , ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.Keyboard | ConfigChanges.KeyboardHidden)]
     public class Activity1 : AndroidGameActivity
     {
         protected override void OnCreate(Bundle bundle)

@@ -76,7 +76,8 @@ namespace Android.Content.PM
     {
         Keyboard = 0x10,
         KeyboardHidden = 0x20,
-        Orientation = 0x80
+        Orientation = 0x80,
+        ScreenSize = 0x400
     }
 }
 
